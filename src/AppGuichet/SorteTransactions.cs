@@ -1,0 +1,9 @@
+namespace AppGuichet
+{
+    public enum SorteTransactions
+    {
+        Connexion = 0,
+        Deconnexion,
+        Retrait
+    }
+}
