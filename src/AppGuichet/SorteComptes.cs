@@ -1,0 +1,8 @@
+namespace AppGuichet
+{
+    public enum SorteComptes
+    {
+        Cheque = 0,
+        Epargne
+    }
+}
