@@ -21,7 +21,7 @@ namespace AppGuichet
             _numClient = pNumClient;
             if (SorteTransaction == SorteTransactions.Retrait && pMontant < 0 ||
                 (SorteTransaction == SorteTransactions.Connexion || SorteTransaction == SorteTransactions.Deconnexion) && pMontant != 0)
-                throw new System.ArgumentException();
+                throw new ArgumentException();
             _montant = pMontant;
         }
         public Transaction(string pChaineLue)
@@ -33,7 +33,7 @@ namespace AppGuichet
             int montant = int.Parse(tab[3]);
             if (SorteTransaction == SorteTransactions.Retrait && montant < 0 ||
                 (SorteTransaction == SorteTransactions.Connexion || SorteTransaction == SorteTransactions.Deconnexion) && montant != 0)
-                throw new System.ArgumentException();
+                throw new ArgumentException();
             _montant = montant;
         }
 
